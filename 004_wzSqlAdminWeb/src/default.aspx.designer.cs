@@ -1,0 +1,9 @@
+namespace wzSqlAdmin.Web
+{
+    public partial class Default
+    {
+        protected global::System.Web.UI.HtmlControls.HtmlHead Head1;
+
+        protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+    }
+}
