@@ -86,6 +86,7 @@ namespace wzSqlAdmin.Web
             try
             {
                 ApriConn(parametri);
+                TotRecords = (int)(long)new MySqlCommand("select count(*) from (" + SQL + ") T ", _Conn).ExecuteScalar();
                 
                 MySqlCommand command = new MySqlCommand();
                 command.CommandText = SQL +" LIMIT " + ((PageNumber - 1)  * PageSize) +","+ PageSize ;
