@@ -44,11 +44,15 @@ namespace wzSqlAdmin.Tests
         [Fact]
         public void ListObjectsGivesTablesProceduresAndUsersWithTheirKinds()
         {
+            // wz_rows is a table and a user, wz_user a user at two hosts, wz_proc a procedure in two databases
             SortedDictionary<string, string> objects = service.ListObjects(TestDatabase.Parametri());
 
             Assert.Equal("base table", objects["wz_rows"]);
-            Assert.Equal("procedure", objects["wz_proc"]);
-            Assert.Equal("user", objects["wz_user"]);
+            Assert.Equal("user", objects["'wz_rows'@'localhost'"]);
+            Assert.Equal("procedure", objects["wzsqladmin.wz_proc"]);
+            Assert.Equal("procedure", objects["wz_other.wz_proc"]);
+            Assert.Equal("user", objects["'wz_user'@'localhost'"]);
+            Assert.Equal("user", objects["'wz_user'@'%'"]);
         }
 
         [Fact]
@@ -74,11 +78,19 @@ namespace wzSqlAdmin.Tests
         }
 
         [Fact]
-        public void GetSchemaOnMySqlGivesTheServerRefusalOfSpHelp()
+        public void GetSchemaOnMySqlDescribesTheTableAndTheUser()
         {
             CustomException error;
-            Assert.Null(service.getSchema(TestDatabase.Parametri(), "wz_rows", schematype.Colonne, 1, 10, out error));
-            Assert.Contains("sp_help", error.Message);
+            DataSetData table = service.getSchema(TestDatabase.Parametri(), "wz_rows", schematype.Colonne, 1, 10, out error);
+            Assert.Null(error);
+            XDocument xml = XDocument.Parse(table.DataXML);
+            Assert.Equal("wzsqladmin", xml.Descendants("Owner").Single().Value);
+            Assert.Equal(new[] { "id", "name" }, xml.Descendants("Column_name").Select(c => c.Value));
+
+            DataSetData user = service.getSchema(TestDatabase.Parametri(), "'wz_user'@'localhost'", schematype.UserInfo, 1, 10, out error);
+            Assert.Null(error);
+            Assert.Contains("wzsqladmin SELECT", XDocument.Parse(user.DataXML).Root.Elements()
+                .Select(grant => (string)grant.Element("dbName") + " " + (string)grant.Element("dbRole")));
         }
 
         [Fact]

@@ -18,7 +18,11 @@ namespace wzSqlAdmin.Tests
                     "drop table if exists wz_rows; create table wz_rows (id int primary key, name varchar(20));" +
                     "insert into wz_rows values (1, 'uno'), (2, 'due'), (3, 'tre'), (4, null), (5, 'cinque');" +
                     "drop procedure if exists wz_proc; create procedure wz_proc() select 1;" +
-                    "create user if not exists 'wz_user'@'localhost';", conn).ExecuteNonQuery();
+                    "create database if not exists wz_other; drop procedure if exists wz_other.wz_proc;" +
+                    "create procedure wz_other.wz_proc() select 2;" +
+                    "create user if not exists 'wz_user'@'localhost'; create user if not exists 'wz_user'@'%';" +
+                    "create user if not exists 'wz_rows'@'localhost'; grant select on wzsqladmin.* to 'wz_user'@'localhost';",
+                    conn).ExecuteNonQuery();
             }
         }
 

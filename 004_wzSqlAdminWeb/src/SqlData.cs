@@ -8,6 +8,7 @@ using System.Data.SqlClient;
 using System.ServiceModel;
 
 using System.Data.Common;
+using System.Text.RegularExpressions;
 
 namespace wzSqlAdmin.Web
 {
@@ -43,44 +44,55 @@ namespace wzSqlAdmin.Web
 
         public SortedDictionary<string, string> ListDataBases(Dictionary<string, string>parametri)
         {
-            ApriConn(parametri);
-             DataTable oTable = _Conn.GetSchema("Databases");
-            
-
             SortedDictionary<string, string> aDatabasesList = new SortedDictionary<string, string>();
-            foreach (DataRow r in oTable.Rows)
+            try
             {
-                aDatabasesList.Add(r["database_name"].ToString(), "database");
+                ApriConn(parametri);
+                DataTable oTable = _Conn.GetSchema("Databases");
+
+                foreach (DataRow r in oTable.Rows)
+                {
+                    aDatabasesList.Add(r["database_name"].ToString(), "database");
+                }
             }
-            ChiudiConn();
+            finally
+            {
+                ChiudiConn();
+            }
             return aDatabasesList;
         }
 
         public SortedDictionary<string, string> ListObjects(Dictionary<string, string> parametri)
         {
-            ApriConn(parametri);
-            
             SortedDictionary<string, string> aObject = new SortedDictionary<string, string>();
-
-            DataTable oTable = _Conn.GetSchema("Procedures");
-            DataTable oTable2 = _Conn.GetSchema("Tables");
-            DataTable oTable3 = _Conn.GetSchema("Users");
-            DataTable oTable4 = _Conn.GetSchema("Views");
-
-            foreach (DataRow r in oTable2.Rows)
+            try
             {
-                aObject.Add(r["table_name"].ToString(), r["table_type"].ToString().ToLower() );
-            }
-            foreach (DataRow r in oTable3.Rows)
-            {
-                aObject.Add(r["user_name"].ToString(), "user" );
-            }
+                ApriConn(parametri);
 
-            foreach (DataRow r in oTable.Rows)
-            {
-                aObject.Add(r["routine_name"].ToString(), r["routine_type"].ToString().ToLower());
+                DataTable oTable = _Conn.GetSchema("Procedures");
+                DataTable oTable2 = _Conn.GetSchema("Tables");
+                DataTable oTable3 = _Conn.GetSchema("Users");
+                DataTable oTable4 = _Conn.GetSchema("Views");
+
+                // tables and routines by schema.name, as a query and sp_help take them
+                foreach (DataRow r in oTable2.Rows)
+                {
+                    aObject.Add(r["table_schema"] + "." + r["table_name"], r["table_type"].ToString().ToLower() );
+                }
+                foreach (DataRow r in oTable3.Rows)
+                {
+                    aObject.Add(r["user_name"].ToString(), "user" );
+                }
+
+                foreach (DataRow r in oTable.Rows)
+                {
+                    aObject.Add(r["routine_schema"] + "." + r["routine_name"], r["routine_type"].ToString().ToLower());
+                }
             }
-            ChiudiConn();
+            finally
+            {
+                ChiudiConn();
+            }
             return aObject;
         }
 
@@ -92,7 +104,8 @@ namespace wzSqlAdmin.Web
                 ApriConn(parametri);
                 
                 SqlCommand command = new SqlCommand();
-                command.CommandText = "select count(*) from (" + SQL +") T ";
+                // SQL Server refuses an ORDER BY in a derived table unless OFFSET comes with it: the count drops the query's closing ORDER BY
+                command.CommandText = "select count(*) from (" + Regex.Replace(SQL, @"\s+order\s+by\s(?![\s\S]*\boffset\b)(?>[^()]+|\((?<p>)|\)(?<-p>))*(?(p)(?!))$", "", RegexOptions.IgnoreCase) +") T ";
                 command.Connection = _Conn;
                 TotRecords = (int)command.ExecuteScalar();
 

@@ -39,43 +39,56 @@ namespace wzSqlAdmin.Web
 
         public SortedDictionary<string, string> ListDataBases(Dictionary<string, string> parametri)
         {
-            ApriConn(parametri);
-            DataTable oTable = _Conn.GetSchema("Databases");
-
             SortedDictionary<string, string> aDatabasesList = new SortedDictionary<string, string>();
-            foreach (DataRow r in oTable.Rows)
+            try
             {
-                aDatabasesList.Add(r["database_name"].ToString(), "database");
+                ApriConn(parametri);
+                DataTable oTable = _Conn.GetSchema("Databases");
+
+                foreach (DataRow r in oTable.Rows)
+                {
+                    aDatabasesList.Add(r["database_name"].ToString(), "database");
+                }
             }
-            ChiudiConn();
+            finally
+            {
+                ChiudiConn();
+            }
             return aDatabasesList;
         }
 
         public SortedDictionary<string, string> ListObjects(Dictionary<string, string> parametri)
         {
-            ApriConn(parametri);
-
             SortedDictionary<string, string> aObject = new SortedDictionary<string, string>();
-
-            DataTable oTable = _Conn.GetSchema("Procedures");
-            DataTable oTable2 = _Conn.GetSchema("Tables");
-            DataTable oTable3 = _Conn.GetSchema("Users");
-            DataTable oTable4 = _Conn.GetSchema("Views");
-
-            foreach (DataRow r in oTable2.Rows)
+            try
             {
-                aObject.Add(r["table_name"].ToString(), r["table_type"].ToString().ToLower());
-            }
-            foreach (DataRow r in oTable3.Rows)
-            {
-                aObject.Add(r["username"].ToString(), "user");
-            }
+                ApriConn(parametri);
 
-            foreach (DataRow r in oTable.Rows)
-            {
-                aObject.Add(r["routine_name"].ToString(), r["routine_type"].ToString().ToLower());
+                DataTable oTable = _Conn.GetSchema("Procedures");
+                DataTable oTable2 = _Conn.GetSchema("Tables");
+                DataTable oTable3 = _Conn.GetSchema("Users");
+                DataTable oTable4 = _Conn.GetSchema("Views");
+
+                foreach (DataRow r in oTable2.Rows)
+                {
+                    aObject.Add(r["table_name"].ToString(), r["table_type"].ToString().ToLower());
+                }
+                // a user is its account 'name'@'host', as information_schema names it
+                foreach (DataRow r in oTable3.Rows)
+                {
+                    aObject.Add("'" + r["username"] + "'@'" + r["host"] + "'", "user");
+                }
+
+                // routines come from every database, as database.name; a procedure and a function of one name keep one entry
+                foreach (DataRow r in oTable.Rows)
+                {
+                    aObject[r["routine_schema"] + "." + r["routine_name"]] = r["routine_type"].ToString().ToLower();
+                }
             }
-            ChiudiConn();
+            finally
+            {
+                ChiudiConn();
+            }
             return aObject;
         }
 
@@ -138,27 +151,21 @@ namespace wzSqlAdmin.Web
                 {
                     case schematype.UserInfo:
                         command.CommandText =
-                                            @"select  [Login Type]= cast(case sp.type 
-                                                                    when 'u' then 'WIN'
-                                                                    when 's' then 'SQL'
-                                                                    when 'g' then 'GRP'
-                                                                    end as varchar),
-                                                     convert(char(45),sp.name) as srvLogin, 
-                                                     convert(char(45),sp2.name) as srvRole,
-                                                    convert(char(25),dbp.name) as dbUser,
-                                                    convert(char(25),dbp2.name) as dbRole
-                                                    from 
-                                                      sys.server_principals as sp
-                                                        join sys.database_principals as dbp on sp.sid=dbp.sid
-                                                        join sys.database_role_members as dbrm on dbp.principal_Id=dbrm.member_principal_Id
-                                                        join  sys.database_principals as dbp2 on dbrm.role_principal_id=dbp2.principal_id
-                                                        left join  sys.server_role_members as srm on sp.principal_id=srm.member_principal_id
-                                                        left join sys.server_principals as sp2 on srm.role_principal_id=sp2.principal_id
-                                                    where dbp.name=@Table";
+                                            @"select GRANTEE as dbUser, TABLE_SCHEMA as dbName, PRIVILEGE_TYPE as dbRole, IS_GRANTABLE as Grantable
+                                                    from information_schema.SCHEMA_PRIVILEGES where GRANTEE=@Table
+                                              union all
+                                              select GRANTEE, null, PRIVILEGE_TYPE, IS_GRANTABLE
+                                                    from information_schema.USER_PRIVILEGES where GRANTEE=@Table";
 
                         break;
                     default:
-                        command.CommandText = "sp_help  @Table";
+                        command.CommandText =
+                                            @"select TABLE_NAME as Name, TABLE_SCHEMA as Owner, TABLE_TYPE as Type, CREATE_TIME as Created_datetime
+                                                    from information_schema.TABLES where TABLE_SCHEMA=database() and TABLE_NAME=@Table;
+                                              select COLUMN_NAME as Column_name, COLUMN_TYPE as Type, CHARACTER_MAXIMUM_LENGTH as Length,
+                                                     NUMERIC_PRECISION as Prec, NUMERIC_SCALE as Scale, IS_NULLABLE as Nullable, COLLATION_NAME as Collation
+                                                    from information_schema.COLUMNS where TABLE_SCHEMA=database() and TABLE_NAME=@Table
+                                                    order by ORDINAL_POSITION";
                         break;
                 }
                 command.Parameters.AddWithValue("@Table", Table);

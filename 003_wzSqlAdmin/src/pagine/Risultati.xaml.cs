@@ -62,7 +62,7 @@ namespace wzSqlAdmin.pagine {
             {
                 indice = (int)cboAttPage.SelectedValue - 1;
                 db.getSqlAsync(parametri, "select * from " + Table, indice, (int)cboPage.SelectedValue);
-                cboAttPage.SelectedValue = (int)cboAttPage.SelectedValue + 1;
+                cboAttPage.SelectedValue = (int)cboAttPage.SelectedValue - 1;
                 Busy.IsBusy = true; ;
             }
             }
@@ -80,11 +80,11 @@ namespace wzSqlAdmin.pagine {
 
             System.Collections.IEnumerable lista = DynamicDataBuilder.GetDataList(e.Result, 0);
             ris.ItemsSource = lista;
-            lbTot.Content = e.TotRecors / (int)cboPage.SelectedValue + 1;
-            if (cboAttPage.Items.Count != e.TotRecors / (int)cboPage.SelectedValue + 1)
+            lbTot.Content = (e.TotRecors - 1) / (int)cboPage.SelectedValue + 1;
+            if (cboAttPage.Items.Count != (e.TotRecors - 1) / (int)cboPage.SelectedValue + 1)
                 {
                     cboAttPage.Items.Clear();
-                for (int i = 1; i <= e.TotRecors / (int)cboPage.SelectedValue + 1; i++) {
+                for (int i = 1; i <= (e.TotRecors - 1) / (int)cboPage.SelectedValue + 1; i++) {
                         cboAttPage.Items.Add(i);
                     }
                 }
