@@ -1,4 +1,7 @@
 namespace wzSqlAdmin.nwDataBase {
+    using System.Runtime.Serialization;
+    
+    
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.ServiceModel.ServiceContractAttribute(ConfigurationName="nwDataBase.InwDataBase")]
     public interface InwDataBase {
