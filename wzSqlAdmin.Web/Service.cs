@@ -55,8 +55,6 @@ namespace wzSqlAdmin.Web
         private SqlConnection _Conn;
         private void ApriConn(Dictionary<string, string> parametri)
         {
-            System.Web.HttpContext ctx = System.Web.HttpContext.Current;
-
             _Conn = new SqlConnection();
             SqlConnectionStringBuilder builder = new SqlConnectionStringBuilder();
             builder.DataSource = parametri["Server"];
@@ -96,7 +94,6 @@ namespace wzSqlAdmin.Web
             Boolean Rit = false;
             ServiceError = null;
 
-            System.Web.HttpContext ctx = System.Web.HttpContext.Current;
             try
             {
                 if (parametri["Type"] == "SQL")

@@ -17,8 +17,6 @@ namespace wzSqlAdmin.Web
         private SqlConnection _Conn;
         public void ApriConn(Dictionary<string, string> parametri)
         {
-            System.Web.HttpContext ctx = System.Web.HttpContext.Current;
-
             _Conn = new SqlConnection();
             SqlConnectionStringBuilder builder = new SqlConnectionStringBuilder();
             builder.DataSource = parametri["Server"];
@@ -120,7 +118,7 @@ namespace wzSqlAdmin.Web
                 {
                     Int64 NumReq;
 
-                    NumReq = (Int64)(PageNumber * PageSize);
+                    NumReq = PageNumber * PageSize;
                     SqlCommand cmdrs = new SqlCommand("SET ROWCOUNT " + NumReq.ToString() + " SET NO_BROWSETABLE ON");
                     cmdrs.Connection = _Conn; 
                     cmdrs.ExecuteNonQuery();
@@ -170,7 +168,6 @@ namespace wzSqlAdmin.Web
                 SqlDataAdapter adapter = new SqlDataAdapter();
 
 
-                command = new SqlCommand();
                 switch (Schema)
                 {
                     case schematype.UserInfo:
@@ -203,7 +200,6 @@ namespace wzSqlAdmin.Web
 
                 command.Connection = _Conn;
 
-                adapter = new SqlDataAdapter();
                 adapter.SelectCommand = command;
 
                 adapter.Fill(ASet, Table);

@@ -18,8 +18,6 @@ namespace wzSqlAdmin.Web
 
         public  void ApriConn(Dictionary<string, string> parametri)
         {
-            System.Web.HttpContext ctx = System.Web.HttpContext.Current;
-
             _Conn = new MySqlConnection();
             MySqlConnectionStringBuilder builder = new MySqlConnectionStringBuilder();
             builder["server"] = parametri["Server"];
@@ -146,7 +144,6 @@ namespace wzSqlAdmin.Web
                 MySqlDataAdapter adapter = new MySqlDataAdapter();
 
 
-                command = new MySqlCommand();
                 switch (Schema)
                 {
                     case schematype.UserInfo:
@@ -173,7 +170,6 @@ namespace wzSqlAdmin.Web
 
                 command.Connection = _Conn;
 
-                adapter = new MySqlDataAdapter();
                 adapter.SelectCommand = command;
 
                 adapter.Fill(ASet, Table);

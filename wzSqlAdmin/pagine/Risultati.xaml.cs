@@ -63,7 +63,7 @@ namespace wzSqlAdmin.pagine {
                 indice = (int)cboAttPage.SelectedValue - 1;
                 db.getSqlAsync(parametri, "select * from " + Table, indice, (int)cboPage.SelectedValue);
                 cboAttPage.SelectedValue = (int)cboAttPage.SelectedValue - 1;
-                Busy.IsBusy = true; ;
+                Busy.IsBusy = true;
             }
             }
         if (com == "last") { 
