@@ -140,44 +140,44 @@ namespace wzSqlAdmin.Web
             }
         }
 
-        #endregion Metodi ottenimento dati
+        #endregion Database methods
 
         #region Schema methods
         public DataSetData getSchema(Dictionary<string, string> parametri, string Table, schematype Schema, int PageNumber, int PageSize, out CustomException ServiceError)
         {
             DataSet ds;
-            DataSetData dConn;
+            DataSetData dsd;
             try
             {
                 ds = GetSchema(parametri, Table, Schema, PageNumber, PageSize);
                 ServiceError = null;
-                dConn = DataSetData.FromDataSet(ds);
+                dsd = DataSetData.FromDataSet(ds);
             }
             catch (Exception ex)
             {
                 ServiceError = new CustomException(ex);
-                dConn = null;
+                dsd = null;
             }
-            return dConn;
+            return dsd;
         }
 
         public DataSetData getSql(Dictionary<string, string> parametri, string SQL, int PageNumber, int PageSize, out int TotRecords, out CustomException ServiceError)
         {
             DataSet ds;
-            DataSetData dConn;
+            DataSetData dsd;
             TotRecords = 0;
             try
             {
                 ds = GetDataSet(parametri, SQL, PageNumber, PageSize, out TotRecords);
                 ServiceError = null;
-                dConn = DataSetData.FromDataSet(ds);
+                dsd = DataSetData.FromDataSet(ds);
             }
             catch (Exception ex)
             {
                 ServiceError = new CustomException(ex);
-                dConn = null;
+                dsd = null;
             }
-            return dConn;
+            return dsd;
         }
 
         private DataSet GetSchema(Dictionary<string, string> parametri, string Table, schematype Schema, int PageNumber, int PageSize)

@@ -67,22 +67,22 @@ namespace wzSqlAdmin.Web
             {
                 ApriConn(parametri);
 
-                DataTable oTable = _Conn.GetSchema("Procedures");
-                DataTable oTable2 = _Conn.GetSchema("Tables");
-                DataTable oTable3 = _Conn.GetSchema("Users");
-                DataTable oTable4 = _Conn.GetSchema("Views");
+                DataTable oProcedures = _Conn.GetSchema("Procedures");
+                DataTable oTables = _Conn.GetSchema("Tables");
+                DataTable oUsers = _Conn.GetSchema("Users");
+                DataTable oViews = _Conn.GetSchema("Views");
 
                 // tables and routines by schema.name, as a query and sp_help take them
-                foreach (DataRow r in oTable2.Rows)
+                foreach (DataRow r in oTables.Rows)
                 {
                     aObject.Add(r["table_schema"] + "." + r["table_name"], r["table_type"].ToString().ToLower() );
                 }
-                foreach (DataRow r in oTable3.Rows)
+                foreach (DataRow r in oUsers.Rows)
                 {
                     aObject.Add(r["user_name"].ToString(), "user" );
                 }
 
-                foreach (DataRow r in oTable.Rows)
+                foreach (DataRow r in oProcedures.Rows)
                 {
                     aObject.Add(r["routine_schema"] + "." + r["routine_name"], r["routine_type"].ToString().ToLower());
                 }

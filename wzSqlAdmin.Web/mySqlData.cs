@@ -62,23 +62,23 @@ namespace wzSqlAdmin.Web
             {
                 ApriConn(parametri);
 
-                DataTable oTable = _Conn.GetSchema("Procedures");
-                DataTable oTable2 = _Conn.GetSchema("Tables");
-                DataTable oTable3 = _Conn.GetSchema("Users");
-                DataTable oTable4 = _Conn.GetSchema("Views");
+                DataTable oProcedures = _Conn.GetSchema("Procedures");
+                DataTable oTables = _Conn.GetSchema("Tables");
+                DataTable oUsers = _Conn.GetSchema("Users");
+                DataTable oViews = _Conn.GetSchema("Views");
 
-                foreach (DataRow r in oTable2.Rows)
+                foreach (DataRow r in oTables.Rows)
                 {
                     aObject.Add(r["table_name"].ToString(), r["table_type"].ToString().ToLower());
                 }
                 // a user is its account 'name'@'host', as information_schema names it
-                foreach (DataRow r in oTable3.Rows)
+                foreach (DataRow r in oUsers.Rows)
                 {
                     aObject.Add("'" + r["username"] + "'@'" + r["host"] + "'", "user");
                 }
 
                 // routines come from every database, as database.name; a procedure and a function of one name keep one entry
-                foreach (DataRow r in oTable.Rows)
+                foreach (DataRow r in oProcedures.Rows)
                 {
                     aObject[r["routine_schema"] + "." + r["routine_name"]] = r["routine_type"].ToString().ToLower();
                 }
