@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Transactions;
 using System.Xml.Linq;
 using wzSqlAdmin.Web;
 using Xunit;
@@ -75,6 +76,23 @@ namespace wzSqlAdmin.Tests
             CustomException error;
             Assert.Null(service.getSql(TestDatabase.Parametri(), "select * from wz_missing", 1, 10, out total, out error));
             Assert.Contains("wz_missing", error.Message);
+        }
+
+        [Fact]
+        public void GetSqlAndListDataBasesAnswerInsideAnAmbientTransaction()
+        {
+            // Mono's service host can leave an open ambient transaction on the worker thread that opened it
+            using (new TransactionScope())
+            {
+                int total;
+                CustomException error;
+                service.getSql(TestDatabase.Parametri(), "select * from wz_rows", 1, 2, out total, out error);
+                Assert.Null(error);
+
+                Dictionary<string, string> parametri = TestDatabase.Parametri();
+                parametri["DB"] = "";
+                Assert.Equal("database", service.ListDataBases(parametri)["wzsqladmin"]);
+            }
         }
 
         [Fact]

@@ -21,6 +21,7 @@ namespace wzSqlAdmin.Web
             SqlConnectionStringBuilder builder = new SqlConnectionStringBuilder();
             builder.DataSource = parametri["Server"];
             if (parametri["DB"] != "") builder.InitialCatalog = parametri["DB"];
+            builder.Enlist = false;
 
             if (bool.Parse(parametri["trusted"]))
             {

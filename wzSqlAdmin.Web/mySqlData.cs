@@ -24,6 +24,7 @@ namespace wzSqlAdmin.Web
             builder["port"] = parametri["port"];
             builder["UID"] = parametri["UID"];
             builder["PWD"] = parametri["Pwd"];
+            builder["AutoEnlist"] = false;
                      
             if (parametri["DB"] != "") builder["database"] = parametri["DB"];
             _Conn.ConnectionString = builder.ConnectionString;
